@@ -568,8 +568,9 @@ public class GameUi : MonoBehaviour {
 		bcs = GameObject.Find ("ButtonSound").GetComponent<ButtonClickSound> ();
 		bcs.PlayButtonSound ();
 		// Reloading the current scene while levelSelected is unchanged brings the same level back.
-		// Time.timeScale is not reset here, so if this is reached from the pause or fail dialog
-		// the reloaded scene keeps whatever scale was set before.
+		// The time scale is reset first, as in NextButton, so a restart from the pause or fail
+		// dialog does not open the level frozen.
+		Time.timeScale = 1;
 		Application.LoadLevel (Application.loadedLevel);
 		joyStick.SetActive(false);
 	}

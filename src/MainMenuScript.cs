@@ -630,6 +630,7 @@ public class MainMenuScript : MonoBehaviour
 		MainMneuPanel.SetActive(true);
 		soundButton.SetActive(true);
 		levelPanel.SetActive(false);
+		Number--;
 	}
 
 	public void BackButtonFunction()
@@ -642,5 +643,7 @@ public class MainMenuScript : MonoBehaviour
 		Number--;
 		levelPanel.SetActive(false);
 		MainMneuPanel.SetActive(true);
+		PalyButton.SetActive(true);
+		soundButton.SetActive(true);
 	}
 }
