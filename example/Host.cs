@@ -19,7 +19,12 @@ public static class Host {
 		Status ();
 		string line;
 		while (!Application.quitRequested && (line = Console.ReadLine ()) != null) {
-			Run (line);
+			// As in the engine, an error is printed and play goes on.
+			try {
+				Run (line);
+			} catch (Exception e) {
+				Console.WriteLine (e.InnerException ?? e);
+			}
 		}
 	}
 
