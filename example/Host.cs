@@ -117,10 +117,10 @@ public static class Host {
 		}
 	}
 
-	/// <summary>Calls the method when the script has one and its object is still active and in the scene.</summary>
+	/// <summary>Calls the method when the script has one and its object is still active.</summary>
 	static void Invoke (MonoBehaviour script, string method, BindingFlags access = BindingFlags.Public | BindingFlags.NonPublic) {
 		MethodInfo info = script.GetType ().GetMethod (method, access | BindingFlags.Instance);
-		if (info != null && script.gameObject.activeSelf && GameObject.scene.Contains (script.gameObject)) {
+		if (info != null && script.gameObject.activeSelf) {
 			info.Invoke (script, null);
 		}
 	}
