@@ -41,7 +41,7 @@ public class joyStickControl : MonoBehaviour
 	{
 		foreach (Touch touch in Input.touches)
 		{
-			if (joystickrect.Contains(touch.position))
+			if (joystickrect.Contains(touch.position) || (touch.fingerId == fingerId && (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)))
 			{
 				if (touch.phase == TouchPhase.Began && fingerId == -1)
 				{
@@ -65,8 +65,8 @@ public class joyStickControl : MonoBehaviour
 					
 				}
 				// Only the owning finger releases the joystick. The release hides it, recentres
-				// the knob and zeroes deltaVec so movement stops. Touches outside the rect are
-				// never seen here.
+				// the knob and zeroes deltaVec so movement stops. It is taken even outside the rect;
+				// other touches outside the rect are never seen here.
 				if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 					
 				{

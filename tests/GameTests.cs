@@ -266,6 +266,12 @@ public class GameTests {
 		Assert.False (Active ("joyStick_BackGround"));
 		Assert.Equal (new Vector3 (100f, 100f, 10f), knob.transform.position);
 		Assert.Equal (new Vector2 (0f, 0f), joystick.deltaVec);
+		// A release outside the rect still frees the joystick for the next touch.
+		Play ("touch 0 Began 100 100", "touch 0 Moved 108 91", "touch 0 Moved 900 600", "touch 0 Ended 900 600");
+		Assert.False (knob.activeSelf);
+		Assert.Equal (new Vector2 (0f, 0f), joystick.deltaVec);
+		Play ("touch 1 Began 200 200");
+		Assert.Equal (new Vector3 (200f, 200f, 10f), knob.transform.position);
 	}
 
 	[Fact]
