@@ -501,10 +501,9 @@ public class GameUi : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Escape toggles between pause and resume based on IsPause. It is not blocked while the
-		// fail dialog shows, so Escape there opens the pause dialog on top of a failed level, and
-		// a second press resumes play.
-		if (Input.GetKeyDown (KeyCode.Escape)&&!IsPause) {
+		// Escape toggles between pause and resume based on IsPause. It does not pause while the
+		// fail or complete dialog shows, so it cannot hide that dialog and resume a finished level.
+		if (Input.GetKeyDown (KeyCode.Escape)&&!IsPause&&!levelFailDialogue.activeSelf&&!levelCompleteDialogue.activeSelf) {
 			PauseGame();
 		} else if (Input.GetKeyDown (KeyCode.Escape) && IsPause) {
 			ResumeGame();
@@ -513,8 +512,8 @@ public class GameUi : MonoBehaviour {
 	
 	void ShowLevelFail(){
 		Controls.SetActive(false);
-		// Failing freezes time and hides the controls and joystick, but IsPause stays false, so a
-		// later Escape calls PauseGame rather than ResumeGame.
+		// Failing freezes time and hides the controls and joystick. IsPause stays false, and Update
+		// ignores Escape while this dialog shows.
 		Time.timeScale=0;
 		levelFailDialogue.SetActive(true);
 		pauseDialogue.SetActive(false);

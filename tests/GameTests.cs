@@ -213,6 +213,10 @@ public class GameTests {
 		Assert.False (Active ("Controls"));
 		Assert.False (Active ("joyStick"));
 		Assert.Equal (0f, Time.timeScale);
+		Play ("key Escape", "key Escape");
+		Assert.True (Active ("levelFailDialogue"));
+		Assert.False (Active ("Controls"));
+		Assert.Equal (0f, Time.timeScale);
 	}
 
 	[Fact]
