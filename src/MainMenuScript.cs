@@ -42,7 +42,7 @@ public class MainMenuScript : MonoBehaviour
 	public GameObject level10lock;
 	public GameObject soundButton;
 	public GameObject Loading;
-	bool loadscen;
+	bool loadingScene;
 	bool help;
 	public bool SoundOn=true;
 	/// <summary>
@@ -213,9 +213,9 @@ public class MainMenuScript : MonoBehaviour
 		bcs.PlayButtonSound();
 		levelSelected = 1;
 		// Once set, Update keeps the Loading panel visible for the rest of this scene.
-		if (!loadscen)
+		if (!loadingScene)
 		{
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		// All ten level buttons load build index 1. The level itself is passed only through
@@ -231,10 +231,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 2;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -249,10 +249,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 3;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -266,10 +266,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 4;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -284,10 +284,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 5;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -302,10 +302,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 6;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -319,10 +319,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 7;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -337,10 +337,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 8;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -355,10 +355,10 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 9;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -373,11 +373,11 @@ public class MainMenuScript : MonoBehaviour
 		bcs = GameObject.Find("ButtonSound").GetComponent<ButtonClickSound>();
 		bcs.PlayButtonSound();
 		levelSelected = 10;
-		if (!loadscen)
+		if (!loadingScene)
 		{
 
 
-			loadscen = true;
+			loadingScene = true;
 		}
 
 		Application.LoadLevelAsync(1);
@@ -529,7 +529,7 @@ public class MainMenuScript : MonoBehaviour
 
 		}
 
-		if (loadscen)
+		if (loadingScene)
 		{
 			Loading.SetActive(true);
 		}
