@@ -88,11 +88,11 @@ public class joyStickControl : MonoBehaviour
 	
 	public Vector2 ClampToRadius(Vector2 TouchPosition)
 	{
-		Vector2 tmp = new Vector2(TouchPosition.x - center.x, TouchPosition.y - center.y);
+		Vector2 offset = new Vector2(TouchPosition.x - center.x, TouchPosition.y - center.y);
 		
 		// Each axis is clamped on its own, so the knob stays inside a square of side 2 × radius.
 		// With radius 5, an offset of (8, 3) gives (5, 3).
-		deltaVec = new Vector2(Mathf.Clamp(tmp.x, -radius, radius), Mathf.Clamp(tmp.y, -radius, radius));
+		deltaVec = new Vector2(Mathf.Clamp(offset.x, -radius, radius), Mathf.Clamp(offset.y, -radius, radius));
 		
 		return new Vector2(center.x + deltaVec.x, center.y + deltaVec.y);
 	}
